@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using Kofax.ReleaseLib;
 using GALRANIA.Common;
 using GALRANIA.Common.Kofax;
-using GALRANIA.Common.Dialog;
 using VALLEVIK.OTCS;
 
 
