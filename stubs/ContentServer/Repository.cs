@@ -215,8 +215,7 @@ namespace ContentServer
 
         public Node CreateFolder(long parentId, string name, string comment, Metadata metadata)
         {
-            Entry entry = Create(parentId, name, comment, "Folder", metadata);
-            return entry.Node;
+            return Create(parentId, name, comment, "Folder", metadata).Node;
         }
 
         public Node CreateDocument(long parentId, string name, string comment, Metadata metadata, Attachment attach)
@@ -247,7 +246,9 @@ namespace ContentServer
             if ("Document" != entry.Node.Type)
                 throw Fault("Node {0} is not a document.", id);
             CheckAttachment(file);
-            entry.Node.Metadata = CheckMetadata(metadata);
+            // Without metadata the new version keeps the node's current attribute values.
+            if (null != metadata)
+                entry.Node.Metadata = CheckMetadata(metadata);
             Store(entry, file);
         }
 
@@ -342,6 +343,7 @@ namespace ContentServer
                 Attribute attribute = attributes.FirstOrDefault(a => a.DisplayName == value.Description);
                 if (null == attribute)
                     throw Fault("'{0}' has no attribute '{1}'.", owner, value.Description);
+                // String -> StringValue, Integer -> IntegerValue, Date -> DateValue, Set -> TableValue.
                 if (attribute.Type + "Value" != value.GetType().Name.Replace("Table", "Set"))
                     throw Fault("Attribute '{0}.{1}' is of type {2}, not {3}.", owner, attribute.DisplayName, attribute.Type, value.GetType().Name);
                 TableValue table = value as TableValue;
@@ -374,7 +376,7 @@ namespace ContentServer
             }
             lock (m_Output)
             {
-                m_Output.WriteLine("stored {0} v{1} {2} bytes {3}", Path(entry.Node), entry.Versions.Count, file.Contents.Length, string.Join("; ", values));
+                m_Output.WriteLine(string.Format("stored {0} v{1} {2} bytes {3}", Path(entry.Node), entry.Versions.Count, file.Contents.Length, string.Join("; ", values)).TrimEnd());
                 m_Output.Flush();
             }
         }

@@ -17,7 +17,7 @@ namespace GALRANIA.Common {
         /// The licence server's address: the environment variable GALRANIA_ACTIVATION_URL, or the
         /// vendor's activation address when it is not set.
         /// </summary>
-        internal static string ServerUrl {
+        private static string ServerUrl {
             get {
                 string url = Environment.GetEnvironmentVariable("GALRANIA_ACTIVATION_URL");
                 return string.IsNullOrWhiteSpace(url) ? "http://vendor.example/activation/" : url.Trim();
