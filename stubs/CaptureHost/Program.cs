@@ -22,6 +22,10 @@ namespace CaptureHost
         /// </summary>
         static bool RunSetupScript(BatchClass batchClass, TextWriter log, Action<ExporterSetup> body)
         {
+            // Under Mono, a web-service call made on the dialog's thread can deadlock when its
+            // completion is posted to the WinForms synchronization context that this thread is
+            // blocked in; without that context it completes on the thread pool.
+            System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
             var data = new HostSetupData(batchClass);
             var script = new ExporterSetup { SetupData = data };
             var open = script.OpenScript();

@@ -1,5 +1,5 @@
 namespace VALLEVIK.Dialog {
-    partial class BrowseFolderDialog {
+    partial class TreeSelectDialog<T> {
         private System.ComponentModel.IContainer components = null;
 
         protected override void Dispose(bool disposing) {
@@ -11,23 +11,23 @@ namespace VALLEVIK.Dialog {
 
         #region Windows Form Designer generated code
         private void InitializeComponent() {
-            this.tvFolders = new System.Windows.Forms.TreeView();
+            this.tvNodes = new System.Windows.Forms.TreeView();
             this.btnOK = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
-            // tvFolders
+            // tvNodes
             // 
-            this.tvFolders.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.tvNodes.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.tvFolders.HideSelection = false;
-            this.tvFolders.Location = new System.Drawing.Point(12, 12);
-            this.tvFolders.Name = "tvFolders";
-            this.tvFolders.Size = new System.Drawing.Size(360, 330);
-            this.tvFolders.TabIndex = 0;
-            this.tvFolders.BeforeExpand += new System.Windows.Forms.TreeViewCancelEventHandler(this.tvFolders_BeforeExpand);
-            this.tvFolders.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.tvFolders_AfterSelect);
+            this.tvNodes.HideSelection = false;
+            this.tvNodes.Location = new System.Drawing.Point(12, 12);
+            this.tvNodes.Name = "tvNodes";
+            this.tvNodes.Size = new System.Drawing.Size(360, 330);
+            this.tvNodes.TabIndex = 0;
+            this.tvNodes.BeforeExpand += new System.Windows.Forms.TreeViewCancelEventHandler(this.tvNodes_BeforeExpand);
+            this.tvNodes.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.tvNodes_AfterSelect);
             // 
             // btnOK
             // 
@@ -52,29 +52,28 @@ namespace VALLEVIK.Dialog {
             this.btnCancel.Text = "Cancel";
             this.btnCancel.UseVisualStyleBackColor = true;
             // 
-            // BrowseFolderDialog
+            // TreeSelectDialog
             // 
             this.AcceptButton = this.btnOK;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btnCancel;
             this.ClientSize = new System.Drawing.Size(384, 385);
-            this.Controls.Add(this.tvFolders);
+            this.Controls.Add(this.tvNodes);
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.btnCancel);
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.MinimumSize = new System.Drawing.Size(260, 200);
-            this.Name = "BrowseFolderDialog";
+            this.Name = "TreeSelectDialog";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "Browse for Folder";
-            this.Load += new System.EventHandler(this.BrowseFolderDialog_Load);
+            this.Load += new System.EventHandler(this.TreeSelectDialog_Load);
             this.ResumeLayout(false);
         }
         #endregion
 
-        private System.Windows.Forms.TreeView tvFolders;
+        private System.Windows.Forms.TreeView tvNodes;
         private System.Windows.Forms.Button btnOK;
         private System.Windows.Forms.Button btnCancel;
     }
