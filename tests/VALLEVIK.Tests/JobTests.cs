@@ -75,6 +75,28 @@ namespace VALLEVIK.Tests
             Assert.Contains("Invoice.Date=2026-12-01", stored[0]);
             Assert.Contains("Invoice.Lines:Delivery=2026-12-15", stored[1]);
             Assert.Contains("Invoice.Lines:Item=INV-1002", stored[1]);
+
+            // With no category the documents are stored without attributes.
+            batchClass = Samples.Configured(m_Server, folder + "plain", s =>
+            {
+                s.V9712 = v9712; s.WebService = webService;
+                s.Category = new Category();
+                s.FieldMapping = new IndexFieldMapping[0];
+            });
+            Assert.Equal(new[] { KfxReturnValue.KFX_REL_SUCCESS, KfxReturnValue.KFX_REL_SUCCESS }, Samples.Release(batchClass, log).ToArray());
+            Assert.Equal(2, m_Server.Stored("/" + folder + "plain/").Length);
+
+            // Category 220's values go into its own group alone, not into Invoice's "2202.1".
+            batchClass = Samples.Configured(m_Server, folder, s =>
+            {
+                s.V9712 = v9712; s.WebService = webService;
+                s.Category = new Category("Note", 220, "Categories", false, "Category");
+                s.FieldMapping = new[] { new IndexFieldMapping("InvoiceNumber", 1, "Vendor") };
+            });
+            Samples.Release(batchClass, log);
+            string version = m_Server.Stored("/" + folder + "/INV-1001 v2").Single();
+            Assert.Contains("Invoice.Vendor=Nordhavn Trading", version);
+            Assert.Contains("Note.Vendor=INV-1001", version);
         }
 
         [Fact]

@@ -129,9 +129,8 @@ namespace VALLEVIK.OTCS.V9712
             }
 
             svcV9712DocMgmt.Node docNode = null;
-            // A single category is always passed, so GetMetadata runs the category path even when
-            // categoryId is unset.
-            m_DocMgmt.CreateDocument(destFolderId, docName, new FileInfo(sourceFileName), new List<long>(){categoryId}, description, indexData, dateFormat, overwriteMode, ref docNode);
+            // An unset categoryId (-1) passes no category, so the document is stored without one.
+            m_DocMgmt.CreateDocument(destFolderId, docName, new FileInfo(sourceFileName), -1 == categoryId ? new List<long>() : new List<long>(){categoryId}, description, indexData, dateFormat, overwriteMode, ref docNode);
         }
 	}
 
@@ -457,13 +456,13 @@ namespace VALLEVIK.OTCS.V9712
                 bool attributeFound = false;
                 foreach (long catId in catsList)
                 {
-                    // The ID is narrowed to int before the substring match on group keys, which
-                    // also matches keys that merely contain these digits.
+                    // The ID is narrowed to int before it is matched as the group key's "<id>."
+                    // prefix, as in PrepareMetadata.
                     int intCatId = (int)catId;
                     string catStr = intCatId.ToString();
                     foreach (svcV9712DocMgmt.AttributeGroup group in groups)
                     {
-                        if (group.Key.Contains(catStr))
+                        if ((group.Key + ".").StartsWith(catStr + "."))
                         {
                             foreach (KeyValuePair<string, string> attribute in indexData)
                             {

@@ -117,7 +117,7 @@ public class ConnectorVBefore : IConnector {
     m_DocMgmt.CreateDocument(
       parentId, fileName,
       new FileInfo(sourceFileName), //New Document
-      new List<int> { Convert.ToInt32(categoryId) }, description,
+      -1 == categoryId ? new List<int>() : new List<int> { Convert.ToInt32(categoryId) }, description,
       indexData, dateFormat,
       overwriteMode,
       ref docNode

@@ -371,9 +371,9 @@ namespace VALLEVIK.OTCS.VBefore
                     string catStr = catId.ToString();
                     foreach (AttributeGroup group in groups)
                     {
-                        // This is a plain substring test, looser than the prefix test in
-                        // PrepareMetadata: category 12 also matches group key "312.1".
-                        if (group.Key.Contains(catStr))
+                        // The same prefix test as in PrepareMetadata: category 12 matches group
+                        // key "12.1" but not "312.1" or "123.1".
+                        if ((group.Key + ".").StartsWith(catStr + "."))
                         {
                             foreach (KeyValuePair<string, string> attribute in indexData)
                             {
