@@ -53,16 +53,25 @@ namespace VALLEVIK.OTCS.V9712
                 }
 
                 svcV9712Auth.AuthenticationClient authClient = new svcV9712Auth.AuthenticationClient(binding, endpointAddress);
-                // For single sign-on the current Windows user name replaces userName and no
-                // password is sent. The empty header is passed by ref because the proxy signature
-                // requires it.
-                if (sso)
+                try
                 {
-                    svcV9712Auth.OTAuthentication auth = new svcV9712Auth.OTAuthentication();
-                    userName = Environment.UserName;
-                    return authClient.ImpersonateUser(ref auth, userName);
+                    // For single sign-on the current Windows user name replaces userName and no
+                    // password is sent. The empty header is passed by ref because the proxy
+                    // signature requires it.
+                    if (sso)
+                    {
+                        svcV9712Auth.OTAuthentication auth = new svcV9712Auth.OTAuthentication();
+                        userName = Environment.UserName;
+                        return authClient.ImpersonateUser(ref auth, userName);
+                    }
+                    return authClient.AuthenticateUser(userName, password);
                 }
-                return authClient.AuthenticateUser(userName, password);
+                finally
+                {
+                    // The channel is released after every call; Abort never throws, so a
+                    // failed call still reports its own error.
+                    authClient.Abort();
+                }
             }
             catch (Exception ex)
             {

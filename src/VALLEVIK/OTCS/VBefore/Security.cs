@@ -56,15 +56,24 @@ namespace VALLEVIK.OTCS.VBefore
                 }
 
                 AuthenticationClient authClient = new AuthenticationClient(binding, endpointAddress);
-                // For single sign-on the userName argument is ignored and the logged-on Windows
-                // account name is used; the password is never sent.
-                if (sso)
+                try
                 {
-                    OTAuthentication auth = new OTAuthentication();
-                    userName = Environment.UserName;
-                    return authClient.ImpersonateUser(auth, userName);
+                    // For single sign-on the userName argument is ignored and the logged-on
+                    // Windows account name is used; the password is never sent.
+                    if (sso)
+                    {
+                        OTAuthentication auth = new OTAuthentication();
+                        userName = Environment.UserName;
+                        return authClient.ImpersonateUser(auth, userName);
+                    }
+                    return authClient.AuthenticateUser(userName, password);
                 }
-                return authClient.AuthenticateUser(userName, password);
+                finally
+                {
+                    // The channel is released after every call; Abort never throws, so a
+                    // failed call still reports its own error.
+                    authClient.Abort();
+                }
             }
             catch (Exception ex)
             {
