@@ -437,11 +437,12 @@ namespace VALLEVIK.Dialog {
         }
 
         private void btnRootFolder_Click(object sender, EventArgs e) {
-            BrowseFolderDialog dlg = new BrowseFolderDialog(m_Connector);
-            dlg.Folder = m_RootFolder;
-            if (DialogResult.OK == dlg.ShowDialog()) {
-                m_RootFolder = dlg.Folder;
-                txtRootFolder.Text = m_RootFolder.Path;
+            using (BrowseFolderDialog dlg = new BrowseFolderDialog(m_Connector)) {
+                dlg.Folder = m_RootFolder;
+                if (DialogResult.OK == dlg.ShowDialog()) {
+                    m_RootFolder = dlg.Folder;
+                    txtRootFolder.Text = m_RootFolder.Path;
+                }
             }
         }
 
@@ -475,17 +476,18 @@ namespace VALLEVIK.Dialog {
         }
 
         private void btnCategory_Click(object sender, EventArgs e) {
-            SelectCategoryDialog dlg = new SelectCategoryDialog(m_Connector);
-            dlg.Category = m_Category;
-            // The attribute list is reloaded for the new category. A failure is reported, but the
-            // chosen category is kept.
-            if (DialogResult.OK == dlg.ShowDialog()) {
-                m_Category = dlg.Category;
-                txtCategory.Text = m_Category.Path;
-                try {
-                    UpdateIndexFieldMapping();
-                } catch (Exception ex) {
-                    MessageBox.Show(ex.Message, Text);
+            using (SelectCategoryDialog dlg = new SelectCategoryDialog(m_Connector)) {
+                dlg.Category = m_Category;
+                // The attribute list is reloaded for the new category. A failure is reported, but
+                // the chosen category is kept.
+                if (DialogResult.OK == dlg.ShowDialog()) {
+                    m_Category = dlg.Category;
+                    txtCategory.Text = m_Category.Path;
+                    try {
+                        UpdateIndexFieldMapping();
+                    } catch (Exception ex) {
+                        MessageBox.Show(ex.Message, Text);
+                    }
                 }
             }
         }
