@@ -97,6 +97,10 @@ namespace VALLEVIK.Tests
             string version = m_Server.Stored("/" + folder + "/INV-1001 v2").Single();
             Assert.Contains("Invoice.Vendor=Nordhavn Trading", version);
             Assert.Contains("Note.Vendor=INV-1001", version);
+
+            // The added version's attributes stay on the node: a third version still carries Note.
+            Samples.Release(Samples.Configured(m_Server, folder, s => { s.V9712 = v9712; s.WebService = webService; }), log);
+            Assert.Contains("Note.Vendor=INV-1001", m_Server.Stored("/" + folder + "/INV-1001 v3").Single());
         }
 
         [Fact]

@@ -301,6 +301,9 @@ namespace VALLEVIK.OTCS.V9712
                     //Overwrite
                     svcV9712DocMgmt.Metadata metadata = GetMetadata(docNode.ID, catsList, indexData, dateFormat);
                     m_DocMgmtService.AddVersion(ref m_Authentication, docNode.ID, metadata, attachment);
+                    // The node is read again after AddVersion, so UpdateNode does not put the old
+                    // attribute values back.
+                    docNode = m_DocMgmtService.GetNode(ref m_Authentication, docNode.ID);
                     docNode.Comment = description;
                     m_DocMgmtService.UpdateNode(ref m_Authentication, docNode);
                 }

@@ -200,7 +200,9 @@ namespace VALLEVIK.OTCS.VBefore
                     Metadata metadata = GetMetadata(docNode.ID, catsList, indexData, dateFormat);
                     m_DocMgmtService.AddVersion(m_Authentication, docNode.ID, metadata, attachment);
                     // The description goes into the comment of the existing node, not into the
-                    // version.
+                    // version. The node is read again after AddVersion, so UpdateNode does not put
+                    // the old attribute values back.
+                    docNode = m_DocMgmtService.GetNode(m_Authentication, docNode.ID);
                     docNode.Comment = description;
                     m_DocMgmtService.UpdateNode(m_Authentication, docNode);
                 }
