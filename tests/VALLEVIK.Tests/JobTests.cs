@@ -64,10 +64,15 @@ namespace VALLEVIK.Tests
         public void ReleaseStoresDocumentsWithTheirAttributes(bool v9712, int webService)
         {
             string folder = "release" + v9712 + webService;
-            BatchClass batchClass = Samples.Configured(m_Server, folder, s => { s.V9712 = v9712; s.WebService = webService; });
+            // Settings for this connector, with the step's own edits.
+            BatchClass Configured(string name, Action<ExporterSettings> edit = null)
+            {
+                return Samples.Configured(m_Server, name, s => { s.V9712 = v9712; s.WebService = webService; edit?.Invoke(s); });
+            }
+            var success = new[] { KfxReturnValue.KFX_REL_SUCCESS, KfxReturnValue.KFX_REL_SUCCESS };
             var log = new StringWriter();
 
-            Assert.Equal(new[] { KfxReturnValue.KFX_REL_SUCCESS, KfxReturnValue.KFX_REL_SUCCESS }, Samples.Release(batchClass, log).ToArray());
+            Assert.Equal(success, Samples.Release(Configured(folder), log).ToArray());
             string[] stored = m_Server.Stored("/" + folder + "/");
             Assert.Equal(2, stored.Length);
             Assert.Contains("Enterprise/Invoices/Invoices 0001/" + folder + "/INV-1001 v1", stored[0]);
@@ -77,29 +82,25 @@ namespace VALLEVIK.Tests
             Assert.Contains("Invoice.Lines:Item=INV-1002", stored[1]);
 
             // With no category the documents are stored without attributes.
-            batchClass = Samples.Configured(m_Server, folder + "plain", s =>
+            Assert.Equal(success, Samples.Release(Configured(folder + "plain", s =>
             {
-                s.V9712 = v9712; s.WebService = webService;
                 s.Category = new Category();
                 s.FieldMapping = new IndexFieldMapping[0];
-            });
-            Assert.Equal(new[] { KfxReturnValue.KFX_REL_SUCCESS, KfxReturnValue.KFX_REL_SUCCESS }, Samples.Release(batchClass, log).ToArray());
+            }), log).ToArray());
             Assert.Equal(2, m_Server.Stored("/" + folder + "plain/").Length);
 
             // Category 220's values go into its own group alone, not into Invoice's "2202.1".
-            batchClass = Samples.Configured(m_Server, folder, s =>
+            Samples.Release(Configured(folder, s =>
             {
-                s.V9712 = v9712; s.WebService = webService;
                 s.Category = new Category("Note", 220, "Categories", false, "Category");
                 s.FieldMapping = new[] { new IndexFieldMapping("InvoiceNumber", 1, "Vendor") };
-            });
-            Samples.Release(batchClass, log);
+            }), log);
             string version = m_Server.Stored("/" + folder + "/INV-1001 v2").Single();
             Assert.Contains("Invoice.Vendor=Nordhavn Trading", version);
             Assert.Contains("Note.Vendor=INV-1001", version);
 
             // The added version's attributes stay on the node: a third version still carries Note.
-            Samples.Release(Samples.Configured(m_Server, folder, s => { s.V9712 = v9712; s.WebService = webService; }), log);
+            Samples.Release(Configured(folder), log);
             Assert.Contains("Note.Vendor=INV-1001", m_Server.Stored("/" + folder + "/INV-1001 v3").Single());
         }
 
