@@ -264,7 +264,7 @@ namespace VALLEVIK.OTCS.V9712
         /// </summary>
         public void CreateDocument(long parentId, string docName, FileInfo fileInfo, List<long> catsList, string description, IDictionary<string, string> indexData, string dateFormat, int overwriteMode, ref svcV9712DocMgmt.Node docNode)
         {
-            bool change_new = false;
+            bool created = false;
             try
             {
                 byte[] fileBytes = File.ReadAllBytes(fileInfo.FullName);
@@ -285,7 +285,7 @@ namespace VALLEVIK.OTCS.V9712
                     svcV9712DocMgmt.Metadata metadata = GetMetadata(parentId, catsList, indexData, dateFormat);
 
                     docNode = m_DocMgmtService.CreateDocument(ref m_Authentication, parentId, docName, description, false, metadata, attachment);
-                    change_new = true;
+                    created = true;
                 }
                 else
                 {
@@ -311,7 +311,7 @@ namespace VALLEVIK.OTCS.V9712
             }
             catch (Exception ex)
             {
-                if (null != docNode && change_new)
+                if (null != docNode && created)
                 {
                     try
                     {
@@ -319,7 +319,7 @@ namespace VALLEVIK.OTCS.V9712
                     }
                     catch (Exception)
                     {
-                        /* No need to fo anything */
+                        /* No need to do anything */
                     }
                 }
 

@@ -22,11 +22,11 @@ public class ConnectorVBefore : IConnector {
     m_Url = uri.ToString();
 
     // A webService of 0 selects the .svc endpoints; any other value selects the ?wsdl form.
-    var sWS = (0 == webService ? ".svc" : "?wsdl");
+    var svc = (0 == webService ? ".svc" : "?wsdl");
 
     m_DocMgmt = new DocMgmt(Security.GetAuthToken(
-      m_Url, sso, userName, password, sWS)
-    , m_Url,  sso , sWS);
+      m_Url, sso, userName, password, svc)
+    , m_Url,  sso , svc);
 
     Node rootFolder = m_DocMgmt.GetRootNode("folder", "EnterpriseWS");
     RootFolder = new Folder(rootFolder.Name, Convert.ToInt64(rootFolder.ID), string.Empty, rootFolder.Type);
@@ -102,11 +102,10 @@ public class ConnectorVBefore : IConnector {
   , string dateFormat
   ) {
     int parentId = Convert.ToInt32(folderId);
-    string filePath = fileName;
     // Each segment but the last is a folder made under the previous one: "a/b/x.pdf" creates a
     // under folderId, then b under a, and uploads x.pdf into b. A name without '/' goes straight
     // into folderId.
-    string[] pathSegments = filePath.Split('/');
+    string[] pathSegments = fileName.Split('/');
     fileName = pathSegments[pathSegments.Length - 1];
     for(int i = 0; i < pathSegments.Length - 1; i++) {
       parentId =

@@ -156,7 +156,7 @@ namespace VALLEVIK.OTCS.VBefore
         /// </summary>
         public void CreateDocument(int parentId, string docName, FileInfo fileInfo, List<int> catsList, string description, IDictionary<string, string> indexData, string dateFormat, int overwriteMode, ref Node docNode)
         {
-            bool change_new = false;
+            bool created = false;
             try
             {
                 // The whole file is read into memory because the attachment travels inside a
@@ -183,7 +183,7 @@ namespace VALLEVIK.OTCS.VBefore
                     docNode = m_DocMgmtService.CreateDocument(m_Authentication, parentId, docName, description, false, metadata, attachment);
                     // Set only after the server has created the node, so the rollback below
                     // deletes only documents made by this call.
-                    change_new = true;
+                    created = true;
                 }
                 else
                 {
@@ -212,7 +212,7 @@ namespace VALLEVIK.OTCS.VBefore
             {
                 // A newly created document is deleted if a later step fails; an existing document
                 // that got a new version is never rolled back.
-                if (null != docNode && change_new)
+                if (null != docNode && created)
                 {
                     try
                     {
@@ -220,7 +220,7 @@ namespace VALLEVIK.OTCS.VBefore
                     }
                     catch (Exception)
                     {
-                        /* No need to fo anything */
+                        /* No need to do anything */
                     }
                 }
 
