@@ -115,13 +115,11 @@ namespace VALLEVIK
 #pragma warning disable CS0618 // Type or member is obsolete
                         if (!settings.V9712)
                         {
-                            var connector = new VALLEVIK.OTCS.VBefore.ConnectorVBefore(new Uri(settings.Url), settings.UserName, settings.Password, settings.ConnectAsWindowsUser, settings.WebService);
-                            m_Connector = connector;
+                            m_Connector = new VALLEVIK.OTCS.VBefore.ConnectorVBefore(new Uri(settings.Url), settings.UserName, settings.Password, settings.ConnectAsWindowsUser, settings.WebService);
                         }
                         else
                         {
-                            var v9712Connector = new VALLEVIK.OTCS.V9712.ConnectorV9712(new Uri(settings.Url), settings.UserName, settings.Password, settings.ConnectAsWindowsUser, settings.WebService);
-                            m_Connector = v9712Connector;
+                            m_Connector = new VALLEVIK.OTCS.V9712.ConnectorV9712(new Uri(settings.Url), settings.UserName, settings.Password, settings.ConnectAsWindowsUser, settings.WebService);
                         }
 #pragma warning restore CS0618 // Type or member is obsolete
 
@@ -580,7 +578,7 @@ namespace VALLEVIK
             return false;
         }
 
-        internal KfxReturnValue ActionEvent(KfxActionValue actionId, string str1, string str2)
+        internal KfxReturnValue ActionEvent(KfxActionValue actionId, string strData1, string strData2)
         {
             try
             {
@@ -721,12 +719,12 @@ namespace VALLEVIK
             return KfxReturnValue.KFX_REL_SUCCESS;
         }
 
-        public KfxReturnValue ActionEvent(ref KfxActionValue actionId, ref string str1, ref string str2)
+        public KfxReturnValue ActionEvent(ref KfxActionValue actionId, ref string strData1, ref string strData2)
         {
             // Each event works on a fresh settings object. State carries across events only
             // through the stored custom properties and the static m_OpenSetup.
             ExporterSettings settings = new ExporterSettings(SetupData);
-            return settings.ActionEvent(actionId, str1, str2);
+            return settings.ActionEvent(actionId, strData1, strData2);
         }
     }
 }
