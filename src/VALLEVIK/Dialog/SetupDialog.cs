@@ -103,7 +103,7 @@ namespace VALLEVIK.Dialog {
             }
         }
 
-        private readonly GALRANIA.Common.Kofax.KfxIndexField[] m_IndexFieldNames = new GALRANIA.Common.Kofax.KfxIndexField[0];
+        private readonly GALRANIA.Common.Kofax.KfxIndexField[] m_IndexFields = new GALRANIA.Common.Kofax.KfxIndexField[0];
         private readonly GALRANIA.Common.Kofax.KfxIndexValue[] m_IndexFieldValues = new GALRANIA.Common.Kofax.KfxIndexValue[0];
         /// <summary>
         /// The text box holds the localized form of the pattern, and the property converts in both
@@ -219,22 +219,22 @@ namespace VALLEVIK.Dialog {
             BackColor = GALRANIA.Common.Utilities.BackgroundColor;
 
             lstTifFormat.Items.AddRange(releaseSettings.ImageMultiPageFileFormats);
-            m_IndexFieldNames = releaseSettings.DocumentIndexFields;
+            m_IndexFields = releaseSettings.DocumentIndexFields;
             // Each field's sample value is "@" plus its name; for example, field "Invoice" gives
             // "@Invoice".
-            m_IndexFieldValues = m_IndexFieldNames.Select(fieldName => new GALRANIA.Common.Kofax.KfxIndexValue(fieldName.Name, string.Concat("@", fieldName.Name))).ToArray();
+            m_IndexFieldValues = m_IndexFields.Select(field => new GALRANIA.Common.Kofax.KfxIndexValue(field.Name, string.Concat("@", field.Name))).ToArray();
             EvaluateDocumentName.Instance.UpdateMenu(popupMenuDocumentName, popupMenuDocumentName_ItemClick, m_IndexFieldValues);
             EvaluateDateFormat.Instance.UpdateMenu(popupMenuDateFormat, popupMenuDateFormat_ItemClick, m_IndexFieldValues);
 
             // Fixed once so every preview of the name pattern uses the same start time.
             m_SetupStart = DateTime.Now;
             // The leading empty entry lets the description be left unset.
-            List<string> l = new List<string> { string.Empty };
-            l.AddRange(
+            List<string> descriptions = new List<string> { string.Empty };
+            descriptions.AddRange(
               from field in releaseSettings.DocumentIndexFields
               select field.Name
             );
-            lstDescription.Items.AddRange(l.ToArray());
+            lstDescription.Items.AddRange(descriptions.ToArray());
         }
 
         public DialogResult ShowDialog(bool connected) {
@@ -322,10 +322,10 @@ namespace VALLEVIK.Dialog {
         /// overwritten, and later calls reformat from it. Status strings start with " - ", so an
         /// empty status ends the title at "Setup".
         /// </summary>
-        private void Caption(string activated) {
+        private void Caption(string status) {
             if (string.IsNullOrEmpty(m_CaptionFormat))
                 m_CaptionFormat = this.Text;
-            Text = string.Format(m_CaptionFormat, ExporterSettings.Exporter.Label, GALRANIA.Common.Utilities.GetAssemblyVersion(GetType()), activated);
+            Text = string.Format(m_CaptionFormat, ExporterSettings.Exporter.Label, GALRANIA.Common.Utilities.GetAssemblyVersion(GetType()), status);
         }
 
         /// <summary>
@@ -400,7 +400,7 @@ namespace VALLEVIK.Dialog {
                     Cursor.Current = Cursors.WaitCursor;
                     // The checkbox picks the connector implementation. Both get the same trimmed
                     // URL, credentials and web-service index.
-                    m_Connector = V9712 ? (OTCS.IConnector)new OTCS.V9712.ConnectorV9712(new Uri(Url), UserName, Password, ConnectAsWindowsUser, WebService) : (OTCS.IConnector)new OTCS.VBefore.ConnectorVBefore(new Uri(Url), UserName, Password, ConnectAsWindowsUser, WebService);
+                    m_Connector = V9712 ? (OTCS.IConnector)new OTCS.V9712.ConnectorV9712(new Uri(Url), UserName, Password, ConnectAsWindowsUser, WebService) : new OTCS.VBefore.ConnectorVBefore(new Uri(Url), UserName, Password, ConnectAsWindowsUser, WebService);
                 } catch(Exception ex) {
                     // The wait cursor is closed before the message box so the box is not shown
                     // under it. On failure m_Connector stays null because Disconnect cleared it,
@@ -503,7 +503,7 @@ namespace VALLEVIK.Dialog {
         }
 
         private void btnMappingAdd_Click(object sender, EventArgs e) {
-            IndexFieldMappingDialog dlg = new IndexFieldMappingDialog(m_Attributes, m_IndexFieldNames, FieldMapping, -1);
+            IndexFieldMappingDialog dlg = new IndexFieldMappingDialog(m_Attributes, m_IndexFields, FieldMapping, -1);
             if (DialogResult.OK == dlg.ShowDialog()) {
                 IndexFieldMapping item = dlg.IndexFieldMapping;
                 lstMapping.Items.Add(item);
@@ -517,7 +517,7 @@ namespace VALLEVIK.Dialog {
             var index = lstMapping.SelectedIndex;
             var value = lstMapping.SelectedItem;
             if (null != value) {
-                IndexFieldMappingDialog dlg = new IndexFieldMappingDialog(m_Attributes, m_IndexFieldNames, FieldMapping, lstMapping.SelectedIndex);
+                IndexFieldMappingDialog dlg = new IndexFieldMappingDialog(m_Attributes, m_IndexFields, FieldMapping, lstMapping.SelectedIndex);
                 if (DialogResult.OK == dlg.ShowDialog())
                     lstMapping.Items[index] = dlg.IndexFieldMapping;
             }
@@ -618,14 +618,14 @@ namespace VALLEVIK.Dialog {
         /// Either way the document group and OK are disabled, and Enter maps to Connect when it is
         /// enabled, else to Cancel.
         /// </summary>
-        private void Disconnect(bool set_m_Connector) {
+        private void Disconnect(bool dropConnector) {
             if (Connected) {
                 try {
                     m_Connector.Close();
                 } catch(Exception) {
                     ;
                 } finally {
-                    if (set_m_Connector)
+                    if (dropConnector)
                         m_Connector = null;
                 }
             }
