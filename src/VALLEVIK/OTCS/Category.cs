@@ -1,8 +1,6 @@
 using GALRANIA.Common;
 using System;
 
-using static VALLEVIK.OTCS.Category;
-
 namespace VALLEVIK.OTCS {
 public class Category {
   internal string Name = string.Empty;
@@ -26,7 +24,7 @@ public class Category {
                       :  "CategoryFolder"  == type ? CategoryType.CategoryFolder
                       :  "Category"        == type ? CategoryType.Category
                       :                              CategoryType.Unknown);
-  } //End constructor Catergory().
+  } //End constructor Category().
 
   /// <summary>
   /// Type is not stored, so a deserialized category always has Type Unknown.
@@ -54,4 +52,4 @@ public class Category {
 		writer.Write(prefix + ".IsCategoryFolder" , IsCategoryFolder);
 	}
 } //End Class Category.
-} //End namespace VALLEVIK.
+} //End namespace VALLEVIK.OTCS.

@@ -1,8 +1,6 @@
 using GALRANIA.Common;
 using System;
 
-using static VALLEVIK.OTCS.Folder;
-
 namespace VALLEVIK.OTCS {
 public class Folder {
   internal string Name = string.Empty;
@@ -48,4 +46,4 @@ public class Folder {
 		writer.Write(prefix + ".Path"    , Path        );
 	}
 } //End Class Folder.
-} //End namespace VALLEVIK.
+} //End namespace VALLEVIK.OTCS.
