@@ -19,8 +19,8 @@ namespace VALLEVIK.Dialog {
         protected override string NameOf(OTCS.Folder item) { return item.Name; }
         protected override string PathOf(OTCS.Folder item) { return item.Path; }
         protected override long IdOf(OTCS.Folder item) { return item.Id; }
-        protected override bool HasChildren(OTCS.Folder item) { return true; }
+        protected override bool ItemHasChildren(OTCS.Folder item) { return true; }
         protected override IEnumerable<OTCS.Folder> Children(OTCS.Folder item) { return m_Connector.GetFolders(item); }
-        protected override bool CanSelect(OTCS.Folder item) { return true; }
+        protected override bool CanSelectItem(OTCS.Folder item) { return true; }
     }
 }

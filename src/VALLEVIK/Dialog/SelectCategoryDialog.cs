@@ -20,8 +20,8 @@ namespace VALLEVIK.Dialog {
         protected override string NameOf(OTCS.Category item) { return item.Name; }
         protected override string PathOf(OTCS.Category item) { return item.Path; }
         protected override long IdOf(OTCS.Category item) { return item.Id; }
-        protected override bool HasChildren(OTCS.Category item) { return item.IsCategoryFolder; }
+        protected override bool ItemHasChildren(OTCS.Category item) { return item.IsCategoryFolder; }
         protected override IEnumerable<OTCS.Category> Children(OTCS.Category item) { return m_Connector.GetCategories(item); }
-        protected override bool CanSelect(OTCS.Category item) { return !item.IsCategoryFolder; }
+        protected override bool CanSelectItem(OTCS.Category item) { return !item.IsCategoryFolder; }
     }
 }

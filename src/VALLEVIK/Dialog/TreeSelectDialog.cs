@@ -26,9 +26,9 @@ namespace VALLEVIK.Dialog {
         protected abstract string NameOf(T item);
         protected abstract string PathOf(T item);
         protected abstract long IdOf(T item);
-        protected abstract bool HasChildren(T item);
+        protected abstract bool ItemHasChildren(T item);
         protected abstract IEnumerable<T> Children(T item);
-        protected abstract bool CanSelect(T item);
+        protected abstract bool CanSelectItem(T item);
 
         private void TreeSelectDialog_Load(object sender, EventArgs e) {
             try {
@@ -56,7 +56,7 @@ namespace VALLEVIK.Dialog {
         private TreeNode AddNode(TreeNodeCollection nodes, T item) {
             TreeNode node = nodes.Add(NameOf(item));
             node.Tag = item;
-            if (HasChildren(item))
+            if (ItemHasChildren(item))
                 node.Nodes.Add(string.Empty);
             return node;
         }
@@ -81,7 +81,7 @@ namespace VALLEVIK.Dialog {
         }
 
         private void tvNodes_AfterSelect(object sender, TreeViewEventArgs e) {
-            btnOK.Enabled = (null != tvNodes.SelectedNode && CanSelect((T)tvNodes.SelectedNode.Tag));
+            btnOK.Enabled = (null != tvNodes.SelectedNode && CanSelectItem((T)tvNodes.SelectedNode.Tag));
         }
 
         private void btnOK_Click(object sender, EventArgs e) {
